@@ -25,15 +25,15 @@ public class LevelMenuTests {
 		Assert.True(menu.kilit4.renderer.enabled);
 	}
 
-	[Fact]
-	public void LevelButtonPlaysClickShowsLoadingThenLoadsItsScene() {
-		Click(LevelMenuScene.ButtonCentre(3));
+	[Theory, InlineData(3), InlineData(15)]
+	public void LevelButtonPlaysClickShowsLoadingThenLoadsItsScene(int level) {
+		Click(LevelMenuScene.ButtonCentre(level));
 		MonoBehaviour.RunFrame(menu.click.length - 0.05f);
 		Assert.Contains("[audio] play click", output.ToString());
 		Assert.Contains("[gui] draw loading over (0, 0, 960, 640)", output.ToString());
 		Assert.Equal("levelMenu", Application.loadedLevelName);
 		MonoBehaviour.RunFrame(0.1f);
-		Assert.Equal("scene3", Application.loadedLevelName);
+		Assert.Equal("scene" + level, Application.loadedLevelName);
 	}
 
 	[Fact]

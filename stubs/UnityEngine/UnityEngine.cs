@@ -1,6 +1,5 @@
 // A plain stand-in for the Unity engine, not Unity itself: only what levelMenuScript and its start use.
-// Stored progress, rays against colliders, GUI hit tests and coroutines on a frame clock are done for real;
-// sound, drawing and scene loading are the engine's, so PlayOneShot, DrawTexture and LoadLevel print what they would do.
+// Sound, drawing and scene loading are the engine's, so PlayOneShot, DrawTexture and LoadLevel print what they would do.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -194,6 +194,11 @@ if (hit.collider.gameObject.name=="level10open") {
 		goster = true;			
 		StartCoroutine(calbekle10());
 		}
+for (int level = 11; level <= 15; level++)
+if (hit.collider.gameObject.name=="level"+level+"open") {
+		goster = true;			
+		StartCoroutine(calbekle(level));
+		}
  }}
 	}   
 	
@@ -252,6 +257,11 @@ IEnumerator calbekle8(){
 			yield return new WaitForSeconds(click.length);
 				Application.LoadLevel("scene10");
 				
+				}
+		IEnumerator calbekle(int level){
+			audio.PlayOneShot(click);
+			yield return new WaitForSeconds(click.length);
+				Application.LoadLevel("scene"+level);
 				}
 
 void  OnGUI (){
