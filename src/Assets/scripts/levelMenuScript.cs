@@ -265,11 +265,10 @@ IEnumerator calbekle8(){
 				}
 
 void  OnGUI (){
-	bool did = true;
 	GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 480.0f, Screen.height / 320.0f, 1)); 
 	if ( GUI.Button(new Rect(400,50,32,32),"",estyle))
 	Application.LoadLevel("mainMenu");
-	if(goster==did)
+	if(goster)
 		GUI.DrawTexture (new Rect(0,0,480,320), loadingTexture);
 	
 	
